@@ -312,6 +312,8 @@ public class GameControllerScript : MonoBehaviour
         {
 
             GameControllerScript.gameOver = true;
+            // Winning mission 1 unlocks mission 2 in the main menu.
+            PlayerPrefs.SetInt("LevelSel", 2);
             // Forcing pause off here means the pause overlay can't stay over the result popup.
             GameControllerScript.isPause = false;
             if (isGameOver)

@@ -108,7 +108,7 @@ public class MainMenuUI : MonoBehaviour {
 	/// </summary>
 	void Start () {
 		// The AdMob and InMobi calls run only on Android, so jObject stays null on other platforms
-		// and the later hideInMobi calls on the Start button need it to be set.
+		// and the later hideInMobi calls on the Start button are made on Android only.
 		if(Application.platform == RuntimePlatform.Android)
 		{
 			pluginClass = new AndroidJavaClass("com.drasadex.TankMission.Plugins");
@@ -343,7 +343,8 @@ public class MainMenuUI : MonoBehaviour {
 					if(GUI.Button(new Rect(startButtonX, startButtonY, startButtonWidth, startButtonHeight), "", mySkin.customStyles[0])){
 						if(i==0)	{
 
-							jObject.Call("hideInMobi");
+							if(Application.platform == RuntimePlatform.Android)
+								jObject.Call("hideInMobi");
 							StartCoroutine(Load());
 							// Scene index is the mission index plus one, so mission 1 loads level
 							// 1, which Start treats as gameplay.
@@ -351,7 +352,8 @@ public class MainMenuUI : MonoBehaviour {
 						}
 						else if(i==1 && value == 2)
 						{
-							jObject.Call("hideInMobi");
+							if(Application.platform == RuntimePlatform.Android)
+								jObject.Call("hideInMobi");
 							StartCoroutine(Load());
 							Application.LoadLevel((i+1));
 						}

@@ -9,10 +9,6 @@ public class TurretMove : MonoBehaviour
     public GUITexture targetObject;
 	
 	public void FixedUpdate() {
-		// Rotation runs only in the Windows or macOS editor; in player builds the turret never
-		// turns.
-		if (Application.platform == RuntimePlatform.WindowsEditor || Application.platform == RuntimePlatform.OSXEditor) {
-			
 			if (rotateJoystick.IsFingerDown()) {
 				
 				// Keyboard axis input takes priority; the joystick is used only when the
@@ -20,7 +16,6 @@ public class TurretMove : MonoBehaviour
 				float h = Input.GetAxis ("Horizontal") == 0 ? joyStickInput(rotateJoystick) : Input.GetAxis ("Horizontal");
 				playerTurret.transform.Rotate(0, 0, h *1.2f);
 			}
-		}
 	}
 	
 	/// <summary>
