@@ -59,6 +59,8 @@ namespace UnityEngine
 		public static void SetString(string key, string value)
 		{
 			Dictionary<string, string> prefs = Read();
+			// The won popup saves on every frame: the file is written only when the value changes.
+			if (prefs.GetValueOrDefault(key) == value) return;
 			prefs[key] = value;
 			List<string> lines = new List<string>();
 			foreach (KeyValuePair<string, string> p in prefs) lines.Add(p.Key + "\t" + p.Value);
