@@ -4,10 +4,10 @@ using System;
 [Serializable]
 public class CannonBullet : MonoBehaviour {
 
-	void Update () {
+	void FixedUpdate () {
 
-		// The force is added every frame, so the bullet keeps speeding up along its own forward
-		// axis as long as it exists.
+		// The force is added every physics step, so the bullet keeps speeding up along its own forward
+		// axis as long as it exists, at the same rate whatever the frame rate.
 		rigidbody.AddForce(transform.TransformDirection(new Vector3(0,0,bulletspeed)));
 	
 	}

@@ -9,7 +9,11 @@ using Xunit;
 // Each test starts the game as the example does, with no saved preferences, and plays it with the example's commands.
 public abstract class Game
 {
-	protected Game() { File.Delete("PlayerPrefs.txt"); }
+	protected Game()
+	{
+		File.Delete("PlayerPrefs.txt");
+		Time.deltaTime = 0.02f;
+	}
 
 	protected static void Start(RuntimePlatform platform = RuntimePlatform.Android)
 	{

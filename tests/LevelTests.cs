@@ -197,6 +197,11 @@ public class LevelTests : Game
 		float before = cannonBullet.velocity.z;
 		Run("wait 0.2");
 		Assert.Equal(before + 11 * 0.2f, cannonBullet.velocity.z, 3);
+		// At 100 frames a second the 20 frames of 0.2 s are still 10 physics steps.
+		Time.deltaTime = 0.01f;
+		before = cannonBullet.velocity.z;
+		Run("wait 0.19");
+		Assert.Equal(before + 10 * 0.2f, cannonBullet.velocity.z, 3);
 	}
 
 	[Fact]
