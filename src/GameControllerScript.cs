@@ -304,10 +304,9 @@ public class GameControllerScript : MonoBehaviour
         }//end ispause if block
 
 
-        // Win only on exact equality with the targets; a count past the target never shows the
-        // popup.
-        if (GameControllerScript.machineGunDestroyedCount == 2
-         && GameControllerScript.tankDestroyedCount == 9
+        // Won once both targets are reached; a count past a target still wins and keeps the popup.
+        if (GameControllerScript.machineGunDestroyedCount >= 2
+         && GameControllerScript.tankDestroyedCount >= 9
          && Application.loadedLevel == 1)
         {
 
@@ -373,8 +372,8 @@ public class GameControllerScript : MonoBehaviour
             }
         }
 
-        else if (GameControllerScript.machineGunDestroyedCount == 7
-         && GameControllerScript.tankDestroyedCount == 20)
+        else if (GameControllerScript.machineGunDestroyedCount >= 7
+         && GameControllerScript.tankDestroyedCount >= 20)
         {
             GameControllerScript.gameOver = true;
             print("Level Complete");

@@ -60,11 +60,15 @@ public class LevelTests : Game
 	}
 
 	[Fact]
-	public void EachLevelIsWonAtExactlyItsOwnTargets()
+	public void EachLevelIsWonOnceBothOfItsOwnTargetsAreReached()
 	{
 		Level(1);
-		Tally(10, 2);
+		Tally(10, 1);
 		Assert.False(Drew("Mission Completed"));
+		Tally(10, 2);
+		Assert.True(Drew("Mission Completed"));
+		Tally(11, 2);
+		Assert.True(Drew("Mission Completed"));
 		Level(2);
 		Tally(9, 2);
 		Assert.False(Drew("Mission Completed"));
