@@ -275,8 +275,8 @@ public class MainMenuUI : MonoBehaviour {
                     GUI.DrawTexture(new Rect(0, 0, Screen.height * 0.256f, Screen.height * 0.256f), texTryme);
 
 
-                // Input.mousePosition has its origin at the bottom left, so rectTryMe covers the
-                // bottom-left corner while the Try Me texture is drawn at the top left.
+                // Input.mousePosition has its origin at the bottom left, so rectTryMe's y range is the
+                // top of the screen: it covers the top-left corner where the Try Me texture is drawn.
                 if (rectTryMe.Contains(Input.mousePosition) && Input.GetMouseButton(0) && istexTryMe)
                 {
                     // The ad shows once per press; istexTryMe is set true again on the next OnGUI
@@ -285,7 +285,7 @@ public class MainMenuUI : MonoBehaviour {
                     HZInterstitialAd.show("default");
                     
                 }
-                else
+                else if (!(rectTryMe.Contains(Input.mousePosition) && Input.GetMouseButton(0)))
                     istexTryMe = true;
             }
 			// MAIN MENU HELP SCREEN

@@ -93,8 +93,8 @@ public class MenuTests : Game
 	public void TryMeShowsOneInterstitialAPress()
 	{
 		Start();
-		Run("click 50 50");
-		Assert.Equal(1, Logged("HeyZap interstitial show(default)"));
+		Run("click 50 50", "click 50 50 0.1");
+		Assert.Equal(2, Logged("HeyZap interstitial show(default)"));
 	}
 
 	[Fact]
