@@ -67,9 +67,6 @@ public class GunScript : MonoBehaviour {
 		if(droneCount < 1 && !isDroneView){
 			GUI.DrawTexture(new Rect(btnpauseX, btnpauseY, btnpauseWidth, btnpauseHeight), droneBtn);
 			if(GUI.Button(new Rect(btnpauseX, btnpauseY, btnpauseWidth, btnpauseHeight), "" ,temp.customStyles[0])){
-				// A label drawn inside the button branch shows for just the one GUI pass in which
-				// the click registers.
-				GUI.Label(new Rect(80,100,200,100),"Point any where to drop bomb");
 				if(!GameControllerScript.isPause){
 					isDroneActive = true;
 					droneCount++;
@@ -80,6 +77,9 @@ public class GunScript : MonoBehaviour {
 				}
 			}
 		}
+		// The hint stays up for as long as the drone view does.
+		if(isDroneView)
+			GUI.Label(new Rect(80,100,200,100),"Point any where to drop bomb");
 		
 		if(Input.GetKey(KeyCode.O))
 			FireBullet();
