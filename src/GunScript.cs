@@ -28,10 +28,10 @@ public class GunScript : MonoBehaviour {
 	public static bool isDroneButtonActive;
 
 
-    private int btnpauseX;
-    private int btnpauseY;
-    private int btnpauseWidth;
-    private int btnpauseHeight;
+    private int btnDroneX;
+    private int btnDroneY;
+    private int btnDroneWidth;
+    private int btnDroneHeight;
 
     
 	void Start()
@@ -41,10 +41,10 @@ public class GunScript : MonoBehaviour {
 		isMachineFire = false;
 		isDroneActive = false;
 
-        btnpauseWidth = Screen.width / 12;
-        btnpauseHeight = btnpauseWidth;
-        btnpauseX = Screen.width - btnpauseWidth - (btnpauseWidth / 4);
-        btnpauseY = (Screen.height / 2) - (btnpauseHeight / 18);
+        btnDroneWidth = Screen.width / 12;
+        btnDroneHeight = btnDroneWidth;
+        btnDroneX = Screen.width - btnDroneWidth - (btnDroneWidth / 4);
+        btnDroneY = (Screen.height / 2) - (btnDroneHeight / 18);
 
     }
 	
@@ -59,14 +59,13 @@ public class GunScript : MonoBehaviour {
 	
 	void OnGUI()
 	{
-		GUISkin temp = guiSkin;
 		if(GameControllerScript.isPause || EnemyBulletCollision.isPlayerDestroyed || GameControllerScript.gameOver)
 			return;
 		// Only one drone launch is allowed per scene, since droneCount only grows and the button
 		// is hidden once it reaches 1.
 		if(droneCount < 1 && !isDroneView){
-			GUI.DrawTexture(new Rect(btnpauseX, btnpauseY, btnpauseWidth, btnpauseHeight), droneBtn);
-			if(GUI.Button(new Rect(btnpauseX, btnpauseY, btnpauseWidth, btnpauseHeight), "" ,temp.customStyles[0])){
+			GUI.DrawTexture(new Rect(btnDroneX, btnDroneY, btnDroneWidth, btnDroneHeight), droneBtn);
+			if(GUI.Button(new Rect(btnDroneX, btnDroneY, btnDroneWidth, btnDroneHeight), "" ,guiSkin.customStyles[0])){
 				if(!GameControllerScript.isPause){
 					isDroneActive = true;
 					droneCount++;
