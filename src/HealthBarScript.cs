@@ -10,7 +10,7 @@ public class HealthBarScript : MonoBehaviour
     public float clockFGMaxWidth;
     public float currentHealth;
 
-    object startTime;
+    float startTime;
 
     int btnHealthX, btnHealthY, btnHealthWidth, btnHealthHeight;
 
