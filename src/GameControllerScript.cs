@@ -40,7 +40,7 @@ public class GameControllerScript : MonoBehaviour
     /// True until GetPreferencesData runs once; it keeps OnGUI, which runs every frame, from adding
     /// xpPoint to the saved total again.
     /// </summary>
-    bool isGameOver = true;
+    bool isXpUnsaved = true;
 
     [NonSerialized]
     public static int maxHealth = 100;
@@ -315,7 +315,7 @@ public class GameControllerScript : MonoBehaviour
             PlayerPrefs.SetInt("LevelSel", 2);
             // Forcing pause off here means the pause overlay can't stay over the result popup.
             GameControllerScript.isPause = false;
-            if (isGameOver)
+            if (isXpUnsaved)
                 GetPreferencesData();
 
             GUI.DrawTexture(new Rect(Screen.width * 0.2f, Screen.height * 0.2f, Screen.width * 0.6f, Screen.height * 0.55f), popupTex);
@@ -378,7 +378,7 @@ public class GameControllerScript : MonoBehaviour
             GameControllerScript.gameOver = true;
             print("Level Complete");
             GameControllerScript.isPause = false;
-            if (isGameOver)
+            if (isXpUnsaved)
                 GetPreferencesData();
 
             GUI.DrawTexture(new Rect(Screen.width * 0.2f, Screen.height * 0.2f, Screen.width * 0.6f, Screen.height * 0.55f), popupTex);
@@ -429,7 +429,7 @@ public class GameControllerScript : MonoBehaviour
             print("Player destroyed");
 
             GameControllerScript.isPause = false;
-            if (isGameOver)
+            if (isXpUnsaved)
                 GetPreferencesData();
 
             // isAdsFire is never reset in this scene, so the ad partner is set up and shown once
@@ -507,16 +507,15 @@ public class GameControllerScript : MonoBehaviour
 
     /// <summary>
     /// Adds this run's xpPoint to the XP total saved under "XPPoint". It shows the saved total, not
-    /// this run's gain. The first call also blocks later ones through isGameOver.
+    /// this run's gain. The first call also blocks later ones through isXpUnsaved.
     /// </summary>
     public void GetPreferencesData()
     {
-        int xpPointT = PlayerPrefs.GetInt("XPPoint");
-        int recivedScore = xpPoint + xpPointT;
-        PlayerPrefs.SetInt("XPPoint", recivedScore);
-        int scoreRecvied = PlayerPrefs.GetInt("XPPoint");
-        isGameOver = false;
-        xpEarn = scoreRecvied;
+        int savedXp = PlayerPrefs.GetInt("XPPoint");
+        int totalXp = xpPoint + savedXp;
+        PlayerPrefs.SetInt("XPPoint", totalXp);
+        xpEarn = PlayerPrefs.GetInt("XPPoint");
+        isXpUnsaved = false;
     }
     public IEnumerator Load()
     {
