@@ -273,12 +273,6 @@ public class GameControllerScript : MonoBehaviour
                 StartCoroutine(Load());
                 Application.LoadLevel(0);
             }
-            // This value is computed but nothing reads it.
-            int isRocketDistroyStatus;
-            if (GameControllerScript.isRocketLanucherDestroyed)
-                isRocketDistroyStatus = 1;
-            else
-                isRocketDistroyStatus = 0;
             string pauseMission;
 
             // Targets are fixed per scene: scene 1 needs 9 tanks and 2 machine guns, scene 2 needs
@@ -293,7 +287,7 @@ public class GameControllerScript : MonoBehaviour
             else if (Application.loadedLevel == 2)
             {
                 pauseMission = " Mission Status: \n\n" + "  Destroy the enemy tanks  " + "(" + GameControllerScript.tankDestroyedCount + " / 20)\n" +
-                    "  Destroy the machine guns  " + "(" + GameControllerScript.machineGunDestroyedCount + " / 7)\n"; ;
+                    "  Destroy the machine guns  " + "(" + GameControllerScript.machineGunDestroyedCount + " / 7)\n";
 
 
                 GUI.Label(new Rect(labelX + labelWidth / 18, labelY + labelHeight / 16, labelWidth, labelHeight), pauseMission, guiSkin.customStyles[2]);
@@ -355,8 +349,7 @@ public class GameControllerScript : MonoBehaviour
             GUI.Label(new Rect(earnedX - earnedWidth / 8, earnedY - earnedHeight / 2.5f, earnedWidth, earnedHeight), "XP Earned:", guiSkin.customStyles[3]);
             // The XP value goes in the detail column at 2.6 rows down, beside the "XP Earned:"
             // label, not in the earned box.
-            GUI.
-            Label(new Rect(detailX + detailWidth, detailY + detailHeight * 2.6f, detailWidth / 1.2f, detailHeight), GameControllerScript.xpEarn.ToString(), guiSkin.customStyles[7]);
+            GUI.Label(new Rect(detailX + detailWidth, detailY + detailHeight * 2.6f, detailWidth / 1.2f, detailHeight), GameControllerScript.xpEarn.ToString(), guiSkin.customStyles[7]);
 
 
             if (GUI.Button(new Rect(Screen.width * 0.28f, Screen.height * 0.75f, Screen.width * 0.2f, Screen.height * 0.2f), meneTex, guiSkin.customStyles[9]))
@@ -416,8 +409,7 @@ public class GameControllerScript : MonoBehaviour
             GUI.Label(new Rect(detailX + detailWidth, detailY + detailHeight * 4, detailWidth, detailHeight), GameControllerScript.oilTankerDestroyedCount.ToString(), guiSkin.customStyles[6]);
 
             GUI.Label(new Rect(earnedX - earnedWidth / 8, earnedY - earnedHeight / 2.5f, earnedWidth, earnedHeight), "XP Earned:", guiSkin.customStyles[3]);
-            GUI.
-            Label(new Rect(detailX + detailWidth, detailY + detailHeight * 2.6f, detailWidth / 1.2f, detailHeight), GameControllerScript.xpEarn.ToString(), guiSkin.customStyles[7]);
+            GUI.Label(new Rect(detailX + detailWidth, detailY + detailHeight * 2.6f, detailWidth / 1.2f, detailHeight), GameControllerScript.xpEarn.ToString(), guiSkin.customStyles[7]);
             
             // Last level: only the main menu button, centred, since there is no next level.
             if (GUI.Button(new Rect(Screen.width * 0.4f, Screen.height * 0.75f, Screen.width * 0.2f, Screen.height * 0.2f), meneTex, guiSkin.customStyles[9]))
@@ -478,8 +470,7 @@ public class GameControllerScript : MonoBehaviour
             GUI.Label(new Rect(detailX + detailWidth, detailY + detailHeight * 4, detailWidth, detailHeight), GameControllerScript.oilTankerDestroyedCount.ToString(), guiSkin.customStyles[6]);
 
             GUI.Label(new Rect(earnedX - earnedWidth / 8, earnedY - earnedHeight / 2.5f, earnedWidth, earnedHeight), "XP Earned:", guiSkin.customStyles[3]);
-            GUI.
-            Label(new Rect(detailX + detailWidth, detailY + detailHeight * 2.6f, detailWidth / 1.2f, detailHeight), GameControllerScript.xpEarn.ToString(), guiSkin.customStyles[7]);
+            GUI.Label(new Rect(detailX + detailWidth, detailY + detailHeight * 2.6f, detailWidth / 1.2f, detailHeight), GameControllerScript.xpEarn.ToString(), guiSkin.customStyles[7]);
 
 
             if (GUI.Button(new Rect(Screen.width * 0.28f, Screen.height * 0.75f, Screen.width * 0.2f, Screen.height * 0.2f), meneTex, guiSkin.customStyles[9]))
