@@ -348,16 +348,16 @@ public class MainMenuUI : MonoBehaviour {
 							StartCoroutine(Load());
 							// Scene index is the mission index plus one, so mission 1 loads level
 							// 1, which Start treats as gameplay.
-							Application.LoadLevel((i+1));
+							Application.LoadLevel(i+1);
 						}
 						else if(i==1 && value == 2)
 						{
 							if(Application.platform == RuntimePlatform.Android)
 								jObject.Call("hideInMobi");
 							StartCoroutine(Load());
-							Application.LoadLevel((i+1));
+							Application.LoadLevel(i+1);
 						}
-					};
+					}
 				}else{
 					GUI.DrawTexture(new Rect(startButtonX, startButtonY, startButtonWidth, startButtonHeight), 
 						startDisBtn);
