@@ -2,7 +2,7 @@ using System;
 using UnityEngine;
 using Xunit;
 
-// A level: the overlay and the player's scripts (J8 to J17).
+// A level: the overlay and the player's scripts.
 public class LevelTests : Game
 {
 	static void Tally(int tanks, int machineGuns)

@@ -1,7 +1,7 @@
 using UnityEngine;
 using Xunit;
 
-// The main menu, level 0 (J1 to J7).
+// The main menu, level 0.
 public class MenuTests : Game
 {
 	[Fact]
