@@ -505,7 +505,7 @@ public class GameControllerScript : MonoBehaviour
         int savedXp = PlayerPrefs.GetInt("XPPoint");
         int totalXp = xpPoint + savedXp;
         PlayerPrefs.SetInt("XPPoint", totalXp);
-        xpEarn = PlayerPrefs.GetInt("XPPoint");
+        xpEarn = totalXp;
         isXpUnsaved = false;
     }
     public IEnumerator Load()
